@@ -6,7 +6,6 @@ using Resto.Front.Api.RoundingEEPlugin.Helper;
 using Resto.Front.Api.RoundingEEPlugin.Interfaces;
 using Microsoft.Extensions.DependencyInjection;
 using Resto.Front.Api.Attributes;
-using Resto.Front.Api.Helpers;
 
 namespace Resto.Front.Api.RoundingEEPlugin
 {

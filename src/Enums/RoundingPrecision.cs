@@ -1,0 +1,7 @@
+namespace Resto.Front.Api.RoundingEEPlugin.Enums
+{
+    internal enum RoundingPrecision
+    {
+        Wholly
+    }
+}

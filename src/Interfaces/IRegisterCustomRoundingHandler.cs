@@ -1,0 +1,9 @@
+using Resto.Front.Api.Data.Orders;
+
+namespace Resto.Front.Api.RoundingEEPlugin.Interfaces
+{
+    internal interface IRegisterCustomRoundingHandler
+    {
+        decimal Invoke(IOrder order);
+    }
+}

@@ -1,0 +1,7 @@
+namespace Resto.Front.Api.RoundingEEPlugin.Interfaces
+{
+    internal interface ISettingsProvider
+    {
+        bool CashOnly { get; }
+    }
+}

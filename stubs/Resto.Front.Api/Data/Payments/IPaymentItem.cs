@@ -1,0 +1,9 @@
+// Stand-in for the POS front's plug-in API: only the members that RoundingEEPlugin calls.
+namespace Resto.Front.Api.Data.Payments
+{
+    public interface IPaymentItem
+    {
+        decimal Sum { get; }
+        IPaymentType Type { get; }
+    }
+}

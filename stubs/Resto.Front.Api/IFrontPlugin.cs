@@ -1,0 +1,9 @@
+// Stand-in for the POS front's plug-in API: only the members that RoundingEEPlugin calls.
+using System;
+
+namespace Resto.Front.Api
+{
+    public interface IFrontPlugin : IDisposable
+    {
+    }
+}
