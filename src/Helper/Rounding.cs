@@ -7,7 +7,7 @@ namespace Resto.Front.Api.RoundingEEPlugin.Helper
 {
     internal class Rounding : IRounding
     {
-        private static readonly decimal TO_CHENT = 100M;
+        private static readonly decimal TO_CENTS = 100M;
 
         private readonly RoundingPrecision _roundingPrecision;
 
@@ -31,9 +31,9 @@ namespace Resto.Front.Api.RoundingEEPlugin.Helper
         {
             // Converting to int drops fractions below a cent and throws OverflowException for
             // totals beyond the int range of cents.
-            int chent = (int)(orderResultSum * TO_CHENT);
+            int cents = (int)(orderResultSum * TO_CENTS);
 
-            int lastDigit = chent % 10;
+            int lastDigit = cents % 10;
             int rounding = 0;
 
             // A last cent digit of 0–2 rounds down to 0, 3–7 goes to 5, and 8–9 goes up to the
@@ -45,7 +45,7 @@ namespace Resto.Front.Api.RoundingEEPlugin.Helper
             else
                 rounding = (10 - lastDigit);
 
-            return RoundingResult.CreateNew((chent + rounding) / TO_CHENT, orderResultSum);
+            return RoundingResult.CreateNew((cents + rounding) / TO_CENTS, orderResultSum);
         }
     }
 }
