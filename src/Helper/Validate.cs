@@ -57,7 +57,7 @@ namespace Resto.Front.Api.RoundingEEPlugin.Helper
 
             try
             {
-                if (Convert.ToBoolean(_settingsProvider.CashOnly).Equals(null)) { error = nameof(_settingsProvider.CashOnly); result = false; }
+                if (_settingsProvider.CashOnly.Equals(null)) { error = nameof(_settingsProvider.CashOnly); result = false; }
             }
 
             catch (Exception ex)
